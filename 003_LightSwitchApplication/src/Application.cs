@@ -5,12 +5,9 @@ namespace LightSwitchApplication
     using System.ServiceModel.DomainServices.Server;
     using LightSwitchApplication;
     using Microsoft.LightSwitch;
-    using Microsoft.LightSwitch.Details;
     using Microsoft.LightSwitch.Details.Framework.Base;
-    using Microsoft.LightSwitch.Details.Server;
     using Microsoft.LightSwitch.Framework.Server;
     using Microsoft.LightSwitch.Model;
-    using Microsoft.LightSwitch.Runtime;
     using Microsoft.LightSwitch.Server;
     using Microsoft.LightSwitch.Threading;
     

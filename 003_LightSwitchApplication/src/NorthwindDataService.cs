@@ -8,17 +8,11 @@ namespace LightSwitchApplication
     using System.ComponentModel.DataAnnotations;
     using LightSwitchApplication;
     using Microsoft.LightSwitch;
-    using Microsoft.LightSwitch.Details;
     using Microsoft.LightSwitch.Details.Framework.Base;
-    using Microsoft.LightSwitch.Details.Server;
     using Microsoft.LightSwitch.Framework;
     using Microsoft.LightSwitch.Framework.Server;
     using Microsoft.LightSwitch.Model;
-    using Microsoft.LightSwitch.Modeling;
-    using Microsoft.LightSwitch.Runtime;
-    using Microsoft.LightSwitch.Runtime.Shared;
     using Microsoft.LightSwitch.Security;
-    using Microsoft.LightSwitch.Security.Server;
     using Microsoft.LightSwitch.Server;
     
     /// <summary>

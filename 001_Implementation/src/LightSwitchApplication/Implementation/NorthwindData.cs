@@ -12,7 +12,6 @@ namespace LightSwitchApplication.Implementation
     using Microsoft.LightSwitch.ClientGenerated;
     using Microsoft.LightSwitch.ClientGenerated.Implementation;
     using Microsoft.LightSwitch.Internal;
-    using Microsoft.LightSwitch.PropertyGroups;
     using Microsoft.LightSwitch.Threading;
     
     /// <summary>

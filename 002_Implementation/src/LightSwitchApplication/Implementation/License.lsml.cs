@@ -14,7 +14,7 @@ namespace LightSwitchApplication.Implementation
     {
         protected override IServerApplication CreateApplication(IApplicationDefinition applicationDefinition, Microsoft.LightSwitch.Threading.IDispatcher logicDispatcher)
         {
-            return new LightSwitchApplication.Implementation.Application(applicationDefinition, logicDispatcher);
+            return new LightSwitchApplication.Application(applicationDefinition, logicDispatcher);
         }
     }
 }
