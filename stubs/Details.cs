@@ -185,7 +185,7 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
             return (EntityStorageProperty<TEntity, TDetails, T>)entry.GetItem((TDetails)((IDetailsOwner)entity).Details);
         }
 
-        /// <summary>The entity type's entry; its first callback makes an entity in a given set.</summary>
+        /// <summary>The entity type's entry; its first callback, the only one the stand-in uses, makes an entity in a given set.</summary>
         public sealed class Entry
         {
             public Entry(Func<EntitySet<TEntity>, TEntity> create, Action<TEntity> second, Func<TEntity, bool> third)
@@ -360,6 +360,7 @@ namespace Microsoft.LightSwitch.Details.Framework
             }
         }
 
+        /// <summary>A property's entry; the stand-in uses its name, stub, and read and write callbacks.</summary>
         public sealed class Entry : DetailsEntry<TDetails, Data>
         {
             internal readonly Func<TDetails, T> Read;

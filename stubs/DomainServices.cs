@@ -2,7 +2,6 @@
 // .Hosting and .EntityFramework), which no registry serves. The client side keeps entities, their
 // changes and originals, and calls a domain service over HTTP as its contract says; the hosting side
 // serves the domain services over HTTP. Bodies are DataContract XML.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -155,7 +155,6 @@ namespace Microsoft.LightSwitch.ServerGenerated
 
 namespace Microsoft.LightSwitch.ServerGenerated.Implementation
 {
-    using Microsoft.LightSwitch.Framework;
 
     /// <summary>Makes the server application, which becomes the current one.</summary>
     public abstract class ServerApplicationFactory : IServerApplicationFactory

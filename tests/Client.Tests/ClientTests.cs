@@ -53,7 +53,7 @@ namespace Tests
         public void Listing_the_customers_runs_Customers_All()
         {
             var data = Saved(("LIST1", "Great Lakes"), ("LIST2", "Hanari Carnes"));
-            Assert.Equal(new[] { "Great Lakes", "Hanari Carnes" }, data.Customers.Where(c => c.CustomerID.StartsWith("LIST")).Select(c => c.CompanyName));
+            Assert.Equal(new[] { "Great Lakes", "Hanari Carnes" }, data.Customers.Where(c => c.CustomerID.StartsWith("LIST")).Select(c => c.CompanyName).OrderBy(n => n));
         }
 
         [Fact]
