@@ -707,11 +707,12 @@ namespace Microsoft.LightSwitch.Details.Framework.Server
 
         private static T Find<T>(object service, string kind, Func<T, bool> match)
         {
-            foreach (var entry in Of<T>(service).Where(match))
+            var entry = Of<T>(service).FirstOrDefault(match);
+            if (entry == null)
             {
-                return entry;
+                throw new ArgumentException(string.Format("{0} has no such {1}.", service.GetType().Name, kind));
             }
-            throw new ArgumentException(string.Format("{0} has no such {1}.", service.GetType().Name, kind));
+            return entry;
         }
 
         internal static int CanInformation(object service, string entitySetName)

@@ -253,9 +253,11 @@ namespace System.Data.Objects
                             change.Row[stored.Key] = stored.Value;
                         }
                     }
-                    foreach (var property in EntityObject.ScalarProperties(change.Entity.GetType()).Where(p => change.Row != null && change.Row[p.Name] == null && !p.GetCustomAttribute<EdmScalarPropertyAttribute>().IsNullable))
+                    var missing = change.Row == null ? null : EntityObject.ScalarProperties(change.Entity.GetType())
+                        .FirstOrDefault(p => change.Row[p.Name] == null && !p.GetCustomAttribute<EdmScalarPropertyAttribute>().IsNullable);
+                    if (missing != null)
                     {
-                        throw new ConstraintException(string.Format("The {0} of the {1} {2} cannot be null.", property.Name, type, change.Key));
+                        throw new ConstraintException(string.Format("The {0} of the {1} {2} cannot be null.", missing.Name, type, change.Key));
                     }
                 }
                 foreach (var change in rows)

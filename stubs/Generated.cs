@@ -243,10 +243,15 @@ namespace Microsoft.LightSwitch.ServerGenerated.Implementation
         IEnumerable<ChangeSetEntry> IDomainService.Submit(List<ChangeSetEntry> changeSet)
         {
             ChangeSet = new ChangeSet(changeSet);
-            Hooks.Save(Host, changeSet.Select(e => (e.Operation, Host.Wrap((IEntityImplementation)e.Entity), (Action)(() => Reflect.Invoke(GetType().GetMethods()
-                .First(m => m.Name.StartsWith(e.Operation.ToString()) && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(new[] { e.Entity.GetType() })), this, e.Entity)))),
-                () => ObjectContext.SaveChanges());
+            Hooks.Save(Host, changeSet.Select(e => (e.Operation, Host.Wrap((IEntityImplementation)e.Entity), (Action)(() => Apply(e)))), () => ObjectContext.SaveChanges());
             return changeSet;
+        }
+
+        private void Apply(ChangeSetEntry change)
+        {
+            var method = GetType().GetMethods().First(m => m.Name.StartsWith(change.Operation.ToString())
+                && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(new[] { change.Entity.GetType() }));
+            Reflect.Invoke(method, this, change.Entity);
         }
     }
 
