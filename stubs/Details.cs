@@ -262,6 +262,7 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
 
         internal TService Service;
 
+        /// <summary>The entity set that the entry names; the type argument is the set's entity type, not the value's.</summary>
         public static EntitySet<TEntity> GetValue<TEntity>(TService service, DataServiceEntitySetProperty<TService, TDetails, TEntity>.Entry entry)
         {
             return ((DataServiceEntitySetProperty<TService, TDetails, TEntity>)entry.GetItem((TDetails)((IDetailsOwner)service).Details)).Value;
