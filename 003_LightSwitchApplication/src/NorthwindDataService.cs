@@ -146,8 +146,7 @@ namespace LightSwitchApplication
             /// <returns><c>true</c> if Customers can be inserted; otherwise <c>false</c>.</returns>
             private static bool __Customers_CanInsert(NorthwindDataService d)
             {
-                bool r = true;
-                return r;
+                return true;
             }
             
             /// <summary>Gets a value indicating whether the Customers entities can be updated or not.</summary>
@@ -155,8 +154,7 @@ namespace LightSwitchApplication
             /// <returns><c>true</c> if Customers can be updated; otherwise <c>false</c>.</returns>
             private static bool __Customers_CanUpdate(NorthwindDataService d)
             {
-                bool r = true;
-                return r;
+                return true;
             }
             
             /// <summary>Gets a value indicating whether the Customers entities can be deleted or not.</summary>
@@ -164,8 +162,7 @@ namespace LightSwitchApplication
             /// <returns><c>true</c> if Customers can be deleted; otherwise <c>false</c>.</returns>
             private static bool __Customers_CanDelete(NorthwindDataService d)
             {
-                bool r = true;
-                return r;
+                return true;
             }
             
             /// <summary>Gets a value indicating whether the Customers entities can be read or not.</summary>
@@ -173,8 +170,7 @@ namespace LightSwitchApplication
             /// <returns><c>true</c> if Customers can be read; otherwise <c>false</c>.</returns>
             private static bool __Customers_CanRead(NorthwindDataService d)
             {
-                bool r = true;
-                return r;
+                return true;
             }
             
             /// <summary>
@@ -325,8 +321,7 @@ namespace LightSwitchApplication
             /// <returns>The query the method returned.</returns>
             private static IQueryable __Customers_Single_PreprocessQuery(NorthwindDataService d, object[] args)
             {
-                IQueryable<Customer> q = (IQueryable<Customer>)args[1];
-                return q;
+                return (IQueryable<Customer>)args[1];
             }
             
             /// <summary>
@@ -374,8 +369,7 @@ namespace LightSwitchApplication
             /// <returns>The query the method returned.</returns>
             private static IQueryable __Customers_SingleOrDefault_PreprocessQuery(NorthwindDataService d, object[] args)
             {
-                IQueryable<Customer> q = (IQueryable<Customer>)args[1];
-                return q;
+                return (IQueryable<Customer>)args[1];
             }
             
             /// <summary>
@@ -423,8 +417,7 @@ namespace LightSwitchApplication
             /// <returns>The query the method returned.</returns>
             private static IQueryable __Customers_All_PreprocessQuery(NorthwindDataService d, object[] args)
             {
-                IQueryable<Customer> q = (IQueryable<Customer>)args[0];
-                return q;
+                return (IQueryable<Customer>)args[0];
             }
         }
     }
