@@ -24,11 +24,10 @@ namespace LightSwitchApplication
         {
             get
             {
-                // Casting through object lets this compile whatever type the provider declares. At
-                // run time it throws InvalidCastException if the current application does not
+                // At run time it throws InvalidCastException if the current application does not
                 // implement IApplication of this DataWorkspace, and returns null when no
                 // application is current.
-                return (global::Microsoft.LightSwitch.IApplication<LightSwitchApplication.DataWorkspace>)(object)global::Microsoft.LightSwitch.Framework.Base.ApplicationProvider.Current;
+                return (global::Microsoft.LightSwitch.IApplication<LightSwitchApplication.DataWorkspace>)global::Microsoft.LightSwitch.Framework.Base.ApplicationProvider.Current;
             }
         }
     }

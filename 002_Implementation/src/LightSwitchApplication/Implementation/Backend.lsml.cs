@@ -569,7 +569,7 @@ namespace LightSwitchApplication.Implementation
         {
             if (typeof(TDataService) == typeof(NorthwindData))
             {
-                return new NorthwindDataServiceImplementation((Microsoft.LightSwitch.IDataService)(object)dataService);
+                return new NorthwindDataServiceImplementation((Microsoft.LightSwitch.IDataService)dataService);
             }
             return base.CreateDataServiceImplementation<TDataService>(dataService);
         }
